@@ -117,7 +117,9 @@ public class Host
 		// playController tells its buttons apart by name.
 		play.mainmenuButton1.name = play.mainmenuButton2.name = play.mainMenuButton3.name = play.MainMenuButton.name;
 		play.restartButton1.name = play.restartButton.name;
-		Add<gpgui>(new GameObject("gpgui"));
+		GameObject guns = Add<gpgui>(new GameObject("gpgui")).Guns;
+		guns.AddComponent<Camera>();
+		guns.AddComponent<Gun>();
 		Add<showAtStartupScript>(new GameObject("showAtStartupScript"));
 		missileBlasted launcher = Add<missileBlasted>(new GameObject("missileBlasted"));
 		foreach (FieldInfo missile in typeof(missileBlasted).GetFields()) ((GameObject)missile.GetValue(launcher)).SetActive(false);

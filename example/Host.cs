@@ -77,11 +77,11 @@ public class Host
 	/// </summary>
 	void Touch (string tag)
 	{
-		GameObject zombie = GameObject.scene.Find(go => go.tag == "Zombie");
-		if (zombie == null) throw new ArgumentException("no zombie left");
+		GameObject[] zombies = GameObject.FindGameObjectsWithTag("Zombie");
+		if (zombies.Length == 0) throw new ArgumentException("no zombie left");
 		GameObject part = new GameObject(tag);
 		part.tag = tag;
-		zombie.SendMessage("OnTriggerEnter", part.AddComponent<Collider>());
+		zombies[0].SendMessage("OnTriggerEnter", part.AddComponent<Collider>());
 	}
 
 	/// <summary>

@@ -38,8 +38,8 @@ void Start () {
 		UIEventListener.Get (BackToMainMenuFromCreditsButton).onClick += MyClick;
 		UIEventListener.Get (playFreeKillZombies).onClick += MyClick;
 		
-		// The visible button shows the current state: soundOnButton appears while sound is on, and
-		// clicking it turns sound off.
+		// The visible button and the listener follow the saved state: soundOnButton appears while
+		// sound is on, and clicking it turns sound off.
 		if(PlayerPrefs.GetInt("SoundOn") ==1){
 			
 			NGUITools.SetActive(soundOnButton, true);
@@ -49,6 +49,7 @@ void Start () {
 			
 			NGUITools.SetActive(soundOnButton, false);
 			NGUITools.SetActive(soundOffButton, true);
+			audiolisten.enabled =false;
 	
 		}
 	}

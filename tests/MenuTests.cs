@@ -11,9 +11,10 @@ public class MenuTests : Session
 		PlayerPrefs.SetInt("SoundOn", 0);
 		Run("load Menu");
 		Assert.Equal(3, PlayerPrefs.GetInt("PresentLevel"));
-		// The menu opens with the button that matches SoundOn.
+		// The menu opens with the button and the listener that match SoundOn.
 		Assert.True(Shown("soundOffButton"));
 		Assert.False(Shown("soundOnButton"));
+		Assert.False(Script<AudioListener>("Main Camera").enabled);
 	}
 
 	[Fact]

@@ -52,8 +52,7 @@ public class playController : MonoBehaviour
 	{
 		AdsManager.ShowBanner();
 		
-		// -1 keeps the screen from sleeping.
-		Screen.sleepTimeout=(-1);
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		if(PlayerPrefs.GetInt("PlayMode")==0)
 		{
 			if(PlayerPrefs.GetInt("ShowAtStartUp")==1)
